@@ -184,7 +184,7 @@ namespace CINET_KGCK
             // Only existence is checked before reading.
             if (!_teigiFile.Exists)
             {
-                MessageBox.Show(string.Format(Message.EA010_005, @"定義ファイル"),
+                MessageBox.Show(string.Format(Message.EA010_005, @"定義ファイル", selectVerNm, string.Empty),
                     "定義ファイルチェック",
                     MessageBoxButton.OK, MessageBoxImage.Error);
                 return null;
