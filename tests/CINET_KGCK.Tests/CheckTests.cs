@@ -57,8 +57,13 @@ namespace CINET_KGCK.Tests
             List<string> lines = new List<string> { string.Join("\t", Tags) };
             lines.AddRange(rows.Select((r, i) => Row(i, r)));
 
+            return Check(lines, Settings.Default.VER22AD0, mojiCheck);
+        }
+
+        static IList<DObjErrorData> Check(IList<string> lines, string verFile, bool? mojiCheck)
+        {
             IEnumerable<string> tagList = lines[0].Split(new char[] { (char)0x09, 'C', 'I', 'N', 'T' }, StringSplitOptions.RemoveEmptyEntries);
-            object useTeigi = Call("selectTeigiData", tagList, Teigi(Settings.Default.VER22AD0));
+            object useTeigi = Call("selectTeigiData", tagList, Teigi(verFile));
 
             return (IList<DObjErrorData>)Call("check", lines, new List<DObjErrorData>(), useTeigi, mojiCheck, tagList.Count());
         }
@@ -97,11 +102,7 @@ namespace CINET_KGCK.Tests
         [Fact]
         public void RowWithOtherFieldCountGetsOneError()
         {
-            List<string> lines = new List<string> { string.Join("\t", Tags), Row(0, ""), "1\t1\tK9" };
-            IEnumerable<string> tagList = lines[0].Split(new char[] { (char)0x09, 'C', 'I', 'N', 'T' }, StringSplitOptions.RemoveEmptyEntries);
-            object useTeigi = Call("selectTeigiData", tagList, Teigi(Settings.Default.VAR21AD8));
-
-            IList<DObjErrorData> errors = (IList<DObjErrorData>)Call("check", lines, new List<DObjErrorData>(), useTeigi, null, tagList.Count());
+            IList<DObjErrorData> errors = Check(new[] { string.Join("\t", Tags), Row(0, ""), "1\t1\tK9" }, Settings.Default.VAR21AD8, null);
 
             DObjErrorData error = Assert.Single(errors);
             Assert.Equal(3, error.RowNo);
