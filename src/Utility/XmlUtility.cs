@@ -23,9 +23,14 @@ namespace CINET_KGCK.Utility
 
             XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
             sr = new StreamReader(f, new UTF8Encoding(false));
-            List<T> result = (List<T>)serializer.Deserialize(sr);
-            sr.Close();
-            return result;
+            try
+            {
+                return (List<T>)serializer.Deserialize(sr);
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
     }
 }
