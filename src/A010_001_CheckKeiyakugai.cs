@@ -405,6 +405,7 @@ namespace CINET_KGCK
             // CSV_FORMAT wraps a value in quotes and appends the separator: quote, タグ and comma
             // give "タグ", with the quotes.
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, ROW_NO, CAMMA));
+            _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, COL_NO, CAMMA));
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, TAG, CAMMA));
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, KOMOKU_NAME, CAMMA));
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, ERROR_NAIYO, CAMMA));
@@ -424,8 +425,9 @@ namespace CINET_KGCK
             StringBuilder _result = new StringBuilder();
 
             // The row number is written without quotes, and all other columns are quoted. These
-            // five columns match the five in the header.
+            // six columns match the six in the header.
             _result.Append(string.Format(CSV_FORMAT, string.Empty, error.RowNo, CAMMA));
+            _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, error.ColNo, CAMMA));
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, error.Tag, CAMMA));
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, error.KomokuName, CAMMA));
             _result.Append(string.Format(CSV_FORMAT, DOUBLE_Q, error.ErrorNaiyo, CAMMA));

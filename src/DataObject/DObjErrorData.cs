@@ -13,6 +13,11 @@ namespace CINET_KGCK.DataObject
         public Nullable<int> RowNo { get; set; }
 
         /// <summary>
+        /// 列
+        /// </summary>
+        public string ColNo { get; set; }
+
+        /// <summary>
         /// タグ
         /// </summary>
         public string Tag { get; set; }

@@ -497,6 +497,7 @@ namespace CINET_KGCK.View
             return new DObjErrorData()
             {
                 RowNo = rowNum,
+                ColNo = colNo,
                 Tag = tag,
                 KomokuName = komokuName,
                 ErrorNaiyo = naiyo,

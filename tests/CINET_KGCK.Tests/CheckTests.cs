@@ -84,15 +84,24 @@ namespace CINET_KGCK.Tests
                 Assert.Equal(new[] { "57", "1318", "1006", "1200", "1288", "1289" }, teigi.Where(x => x.HissuFlg).Select(x => x.Tag));
                 Assert.Equal("N", teigi.Single(x => x.Tag == "1376").Zokusei);
             }
+
+            // 壊れた定義ファイルでも読込後にファイルを閉じる
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "broken.xml"), "<ArrayOfDObjCheckTeigi><DObjCheckTeigi>");
+            Assert.Throws<InvalidOperationException>(() => XmlUtility.ReadXML<DObjCheckTeigi>(dir, "broken.xml"));
+            File.Open(Path.Combine(dir, "broken.xml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            Directory.Delete(dir, true);
         }
 
         [Fact]
-        public void RowsReportTheirRowTagItemAndMessage()
+        public void RowsReportTheirRowColumnTagItemAndMessage()
         {
             IList<DObjErrorData> errors = Check(null, "", "57=3", "", "1203=");
 
             Assert.Equal(new[] { 3 }, errors.Select(x => x.RowNo.Value));
             DObjErrorData error = errors.Single();
+            Assert.Equal("1", error.ColNo);
             Assert.Equal("57", error.Tag);
             Assert.Equal("契約外請求区分", error.KomokuName);
             Assert.Equal(Message.EA010_105, error.ErrorNaiyo);
@@ -214,8 +223,8 @@ namespace CINET_KGCK.Tests
         {
             DObjErrorData error = Check(null, "", "1200=0000").Single();
 
-            Assert.Equal("\"行No.\",\"タグ\",\"項目名\",\"エラー内容\",\"対処方法\"", Call("logHeader"));
-            Assert.Equal("3,\"1200\",\"明細名コード\",\"" + Message.EA010_104 + "\",\"" + Message.IA010_104 + "\"", Call("writeErrorData", error));
+            Assert.Equal("\"行No.\",\"列\",\"タグ\",\"項目名\",\"エラー内容\",\"対処方法\"", Call("logHeader"));
+            Assert.Equal("3,\"4\",\"1200\",\"明細名コード\",\"" + Message.EA010_104 + "\",\"" + Message.IA010_104 + "\"", Call("writeErrorData", error));
         }
     }
 }
