@@ -1,3 +1,4 @@
+using CINET_KGCK.Constant;
 using CINET_KGCK.DataObject;
 using CINET_KGCK.Properties;
 using CINET_KGCK.Resource;
@@ -109,7 +110,7 @@ namespace CINET_KGCK
                 if (_contractDataList == null) return;
 
                 // 契約外請求ファイル_TAG
-                _contractTagList = _contractDataList[0].Split(new char[] { (char)0x09, 'C', 'I', 'N', 'T' }, StringSplitOptions.RemoveEmptyEntries);
+                _contractTagList = _contractDataList[0].Split(new char[] { KGCKConstant.TAB, 'C', 'I', 'N', 'T' }, StringSplitOptions.RemoveEmptyEntries);
 
                 // タグチェック
                 if (!tagCheck(_contractTagList, _teigiList)) return;
@@ -335,7 +336,7 @@ namespace CINET_KGCK
                 // A row whose field count differs from the header's tag count gets one error and
                 // no field checks. It never enters the duplicate-key list. An empty line splits
                 // into one field.
-                string[] rowItems = rowText[_cnt].Split(new char[] { (char)0x09 });
+                string[] rowItems = rowText[_cnt].Split(new char[] { KGCKConstant.TAB });
 
                 if (rowItems.Count() != tagCount)
                 {
